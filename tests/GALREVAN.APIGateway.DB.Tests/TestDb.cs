@@ -20,9 +20,17 @@ namespace GALREVAN.APIGateway.DB.Tests
                 .UseNpgsql(connection.ConnectionString).Options);
         }
 
+        private static bool dropped;
+
+        // Migrates the database, dropped once a run so that it holds the schema of this build's migrations.
         public static APIMngDbContext Migrated()
         {
             var context = NewContext();
+            if (!dropped)
+            {
+                context.Database.EnsureDeleted();
+                dropped = true;
+            }
             context.Database.Migrate();
             return context;
         }
