@@ -1,4 +1,4 @@
-using System.Linq;
+using System.Collections.Generic;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -30,7 +30,7 @@ namespace GALREVAN.APIGateway.DB.Tests
             command.CommandText = "SELECT table_name FROM information_schema.tables " +
                 "WHERE table_schema = 'public' AND table_name LIKE 'am\\_%' ORDER BY table_name COLLATE \"C\"";
             using var reader = command.ExecuteReader();
-            var tables = new System.Collections.Generic.List<string>();
+            var tables = new List<string>();
             while (reader.Read()) tables.Add(reader.GetString(0));
             connection.Close();
             return tables.ToArray();
