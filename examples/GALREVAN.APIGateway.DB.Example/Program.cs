@@ -14,7 +14,8 @@ namespace GALREVAN.APIGateway.DB.Example
             var connection = args.FirstOrDefault()
                 ?? Environment.GetEnvironmentVariable("APIGATEWAY_DB_CONNECTION")
                 ?? "Host=localhost;Username=postgres;Password=postgres;Database=apigateway";
-            using var db = new APIMngDbContext(new DbContextOptionsBuilder<APIMngDbContext>().UseNpgsql(connection).Options);
+            var options = new DbContextOptionsBuilder<APIMngDbContext>().UseNpgsql(connection).Options;
+            using var db = new APIMngDbContext(options);
             db.Database.Migrate();
 
             var policy = new AmPolicy { Name = "default-policy", RatelimitEnabled = true, RatelimitLimit = 100 }.InitCreate();
@@ -36,7 +37,7 @@ namespace GALREVAN.APIGateway.DB.Example
                 new AmSubscriberCollection { appname = "shop", domains = "shop.local", seq_codes = "ORD-1;ORD-2" }.InitCreate());
             db.SaveChanges();
 
-            using var read = new APIMngDbContext(new DbContextOptionsBuilder<APIMngDbContext>().UseNpgsql(connection).Options);
+            using var read = new APIMngDbContext(options);
             foreach (var api in read.AmApi.Include(a => a.Application).Include(a => a.Policy).Where(a => a.ApplicationId == app.Id).OrderBy(a => a.SEQCODE))
                 Console.WriteLine($"API {api.SEQCODE} {api.HTTPMethod} {api.Name}: application {api.Application.Name}, policy {api.Policy?.Name ?? "(none)"}, advanced config {api.ApiAdvancedConfig ?? "(none)"}");
             Console.WriteLine($"application {app.Name}: state {read.AmApplication.Single(a => a.Id == app.Id).State}");
