@@ -11,13 +11,13 @@ namespace GALREVAN.APIGateway.Admin.Infrastructure
         {
             this.CreatedOnDate = DateTimeOffset.Now;
             this.LastModifiedOnDate = DateTimeOffset.Now;
-            return (T)(object)this;
+            return (T)this;
         }
 
         public T InitUpdate()
         {
             this.LastModifiedOnDate = DateTimeOffset.Now;
-            return (T)(object)this;
+            return (T)this;
         }
 
         public DateTimeOffset LastModifiedOnDate { get; set; } = DateTimeOffset.Now;
