@@ -1,30 +1,35 @@
 #pragma warning disable 1591
+using System;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using GALREVAN.APIGateway.Admin.Infrastructure;
 
 namespace GALREVAN.APIGateway.DB.Migrations
 {
-    [global::Microsoft.EntityFrameworkCore.Infrastructure.DbContextAttribute(typeof(global::GALREVAN.APIGateway.Admin.Infrastructure.APIMngDbContext))]
-    [global::Microsoft.EntityFrameworkCore.Migrations.MigrationAttribute("20210527144712_addTinhHuyen")]
+    [DbContext(typeof(APIMngDbContext))]
+    [Migration("20210527144712_addTinhHuyen")]
     partial class addTinhHuyen
     {
-        protected override void BuildTargetModel(global::Microsoft.EntityFrameworkCore.ModelBuilder modelBuilder)
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
 #pragma warning disable 612, 618
             modelBuilder
                 .HasAnnotation("Relational:MaxIdentifierLength", 128)
                 .HasAnnotation("ProductVersion", "5.0.6")
-                .HasAnnotation("SqlServer:ValueGenerationStrategy", global::Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
+                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
 
             modelBuilder.Entity("GALREVAN.APIGateway.Admin.Infrastructure.AmGlobalConfig", b =>
                 {
-                    b.Property<global::System.Guid>("Id")
+                    b.Property<Guid>("Id")
                         .ValueGeneratedOnAdd()
                         .HasColumnType("uniqueidentifier");
 
                     b.Property<string>("BaseUrl")
                         .HasColumnType("nvarchar(max)");
 
-                    b.Property<global::System.DateTimeOffset>("CreatedOnDate")
+                    b.Property<DateTimeOffset>("CreatedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("DownstreamHttpVersion")
@@ -48,7 +53,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
                     b.Property<bool>("HttpHandlerOptionsUseTracing")
                         .HasColumnType("bit");
 
-                    b.Property<global::System.DateTimeOffset>("LastModifiedOnDate")
+                    b.Property<DateTimeOffset>("LastModifiedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<int>("LoadBalancerExpiry")
@@ -97,7 +102,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
 
             modelBuilder.Entity("GALREVAN.APIGateway.Admin.Infrastructure.Context.AM.AmApi", b =>
                 {
-                    b.Property<global::System.Guid>("Id")
+                    b.Property<Guid>("Id")
                         .ValueGeneratedOnAdd()
                         .HasColumnType("uniqueidentifier");
 
@@ -113,10 +118,10 @@ namespace GALREVAN.APIGateway.DB.Migrations
                     b.Property<string>("ApiDocumentConfig")
                         .HasColumnType("nvarchar(max)");
 
-                    b.Property<global::System.Guid>("ApplicationId")
+                    b.Property<Guid>("ApplicationId")
                         .HasColumnType("uniqueidentifier");
 
-                    b.Property<global::System.DateTimeOffset>("CreatedOnDate")
+                    b.Property<DateTimeOffset>("CreatedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("Description")
@@ -129,7 +134,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
                     b.Property<bool>("IsAggregate")
                         .HasColumnType("bit");
 
-                    b.Property<global::System.DateTimeOffset>("LastModifiedOnDate")
+                    b.Property<DateTimeOffset>("LastModifiedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("Name")
@@ -140,7 +145,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
                         .IsRequired()
                         .HasColumnType("nvarchar(max)");
 
-                    b.Property<global::System.Guid?>("PolicyId")
+                    b.Property<Guid?>("PolicyId")
                         .HasColumnType("uniqueidentifier");
 
                     b.Property<int>("Priority")
@@ -173,7 +178,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
 
             modelBuilder.Entity("GALREVAN.APIGateway.Admin.Infrastructure.Context.AM.AmApplication", b =>
                 {
-                    b.Property<global::System.Guid>("Id")
+                    b.Property<Guid>("Id")
                         .ValueGeneratedOnAdd()
                         .HasColumnType("uniqueidentifier");
 
@@ -187,7 +192,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
                     b.Property<int>("CAPTRIENKHAI")
                         .HasColumnType("int");
 
-                    b.Property<global::System.DateTimeOffset>("CreatedOnDate")
+                    b.Property<DateTimeOffset>("CreatedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("Description")
@@ -199,7 +204,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
                     b.Property<int>("LINHVUCID")
                         .HasColumnType("int");
 
-                    b.Property<global::System.DateTimeOffset>("LastModifiedOnDate")
+                    b.Property<DateTimeOffset>("LastModifiedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("MADVHC")
@@ -227,7 +232,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
                         .IsRequired()
                         .HasColumnType("nvarchar(max)");
 
-                    b.Property<global::System.Guid?>("PolicyId")
+                    b.Property<Guid?>("PolicyId")
                         .HasColumnType("uniqueidentifier");
 
                     b.Property<string>("ServiceHostAndPorts")
@@ -249,7 +254,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
 
             modelBuilder.Entity("GALREVAN.APIGateway.Admin.Infrastructure.Context.AM.AmPolicy", b =>
                 {
-                    b.Property<global::System.Guid>("Id")
+                    b.Property<Guid>("Id")
                         .ValueGeneratedOnAdd()
                         .HasColumnType("uniqueidentifier");
 
@@ -274,13 +279,13 @@ namespace GALREVAN.APIGateway.DB.Migrations
                     b.Property<int>("CacheTtlSeconds")
                         .HasColumnType("int");
 
-                    b.Property<global::System.DateTimeOffset>("CreatedOnDate")
+                    b.Property<DateTimeOffset>("CreatedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("Description")
                         .HasColumnType("nvarchar(max)");
 
-                    b.Property<global::System.DateTimeOffset>("LastModifiedOnDate")
+                    b.Property<DateTimeOffset>("LastModifiedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("Name")
@@ -330,11 +335,11 @@ namespace GALREVAN.APIGateway.DB.Migrations
 
             modelBuilder.Entity("GALREVAN.APIGateway.Admin.Infrastructure.Context.AM.AmSubscriber", b =>
                 {
-                    b.Property<global::System.Guid>("Id")
+                    b.Property<Guid>("Id")
                         .ValueGeneratedOnAdd()
                         .HasColumnType("uniqueidentifier");
 
-                    b.Property<global::System.DateTimeOffset>("CreatedOnDate")
+                    b.Property<DateTimeOffset>("CreatedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("Description")
@@ -344,7 +349,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
                         .IsRequired()
                         .HasColumnType("nvarchar(max)");
 
-                    b.Property<global::System.DateTimeOffset>("LastModifiedOnDate")
+                    b.Property<DateTimeOffset>("LastModifiedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("Name")
@@ -358,32 +363,32 @@ namespace GALREVAN.APIGateway.DB.Migrations
 
             modelBuilder.Entity("GALREVAN.APIGateway.Admin.Infrastructure.Context.AM.AmSubscriberMapApplication", b =>
                 {
-                    b.Property<global::System.Guid>("Id")
+                    b.Property<Guid>("Id")
                         .ValueGeneratedOnAdd()
                         .HasColumnType("uniqueidentifier");
 
-                    b.Property<global::System.Guid?>("AmApplicationId")
+                    b.Property<Guid?>("AmApplicationId")
                         .HasColumnType("uniqueidentifier");
 
-                    b.Property<global::System.Guid?>("AmSubscriberId")
+                    b.Property<Guid?>("AmSubscriberId")
                         .HasColumnType("uniqueidentifier");
 
-                    b.Property<global::System.Guid?>("AmTokenId")
+                    b.Property<Guid?>("AmTokenId")
                         .HasColumnType("uniqueidentifier");
 
-                    b.Property<global::System.Guid>("ApplicationId")
+                    b.Property<Guid>("ApplicationId")
                         .HasColumnType("uniqueidentifier");
 
-                    b.Property<global::System.DateTimeOffset>("CreatedOnDate")
+                    b.Property<DateTimeOffset>("CreatedOnDate")
                         .HasColumnType("datetimeoffset");
 
-                    b.Property<global::System.DateTimeOffset>("LastModifiedOnDate")
+                    b.Property<DateTimeOffset>("LastModifiedOnDate")
                         .HasColumnType("datetimeoffset");
 
-                    b.Property<global::System.Guid>("SubscriberId")
+                    b.Property<Guid>("SubscriberId")
                         .HasColumnType("uniqueidentifier");
 
-                    b.Property<global::System.Guid>("TokenId")
+                    b.Property<Guid>("TokenId")
                         .HasColumnType("uniqueidentifier");
 
                     b.HasKey("Id");
@@ -399,11 +404,11 @@ namespace GALREVAN.APIGateway.DB.Migrations
 
             modelBuilder.Entity("GALREVAN.APIGateway.Admin.Infrastructure.Context.AM.AmToken", b =>
                 {
-                    b.Property<global::System.Guid>("Id")
+                    b.Property<Guid>("Id")
                         .ValueGeneratedOnAdd()
                         .HasColumnType("uniqueidentifier");
 
-                    b.Property<global::System.DateTimeOffset>("CreatedOnDate")
+                    b.Property<DateTimeOffset>("CreatedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("Description")
@@ -415,13 +420,13 @@ namespace GALREVAN.APIGateway.DB.Migrations
                     b.Property<bool>("Enabled")
                         .HasColumnType("bit");
 
-                    b.Property<global::System.DateTimeOffset>("ExpriedDate")
+                    b.Property<DateTimeOffset>("ExpriedDate")
                         .HasColumnType("datetimeoffset");
 
-                    b.Property<global::System.DateTimeOffset>("IssuedDate")
+                    b.Property<DateTimeOffset>("IssuedDate")
                         .HasColumnType("datetimeoffset");
 
-                    b.Property<global::System.DateTimeOffset>("LastModifiedOnDate")
+                    b.Property<DateTimeOffset>("LastModifiedOnDate")
                         .HasColumnType("datetimeoffset");
 
                     b.Property<string>("Name")
@@ -446,7 +451,7 @@ namespace GALREVAN.APIGateway.DB.Migrations
                     b.HasOne("GALREVAN.APIGateway.Admin.Infrastructure.Context.AM.AmApplication", "Application")
                         .WithMany()
                         .HasForeignKey("ApplicationId")
-                        .OnDelete(global::Microsoft.EntityFrameworkCore.DeleteBehavior.Cascade)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.HasOne("GALREVAN.APIGateway.Admin.Infrastructure.Context.AM.AmPolicy", "Policy")
